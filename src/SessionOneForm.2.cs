@@ -788,7 +788,7 @@ namespace SessionOne
                     // Update the UI
                     for (int i = 0; i < m_AntennaIDArray.Length; i++)
                     {
-                        switch (td.getTagDirection(i + 1))
+                        switch ((Direction)td.getTagDirection(i + 1))
                         {
                             case Direction.Outgoing:
                                 m_TagDirectionLabel[i].Text = "Outgoing";

@@ -339,7 +339,7 @@ namespace SessionOne
                     {
                         // A checked button means the read point is not enabled. Checked buttons
                         // also lose their antenna colour, as below.
-                        antennaCheckBox.Checked = !(m_ReaderManagement.ReadPoint.GetReadPointStatus(antennaID) == Symbol.RFID3.READPOINT_STATUS.ENABLED);
+                        antennaCheckBox.Checked = !(m_ReaderManagement.ReadPoint.GetReadPointStatus(antennaID) == Symbol.RFID3.READPOINT_STATUS.READPOINT_STATUS_ENABLE);
                         antennaCheckBox.Click += new EventHandler(antennaCheckBox_Click);
                         antennaCheckBox.Enabled = true;
                         if (antennaCheckBox.Checked)

@@ -756,7 +756,7 @@ namespace SessionOne
 		{
 			try
 			{
-				if (m_EpcPatternFilter == FilterSetting.Off)
+				if (m_EpcPatternFilter == FilterSetting.NotSet)
 				{
 					return true;
 				}

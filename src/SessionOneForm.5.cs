@@ -87,7 +87,7 @@ namespace SessionOne
             {
                 // The tri-state check box maps checked to Include, unchecked to Exclude and
                 // indeterminate to None.
-                m_EpcPatternFilter = epcPatternFilterSettingCheckBox.CheckState == CheckState.Checked ? FilterSetting.Include : epcPatternFilterSettingCheckBox.CheckState == CheckState.Unchecked ? FilterSetting.Exclude : FilterSetting.None;
+                m_EpcPatternFilter = epcPatternFilterSettingCheckBox.CheckState == CheckState.Checked ? FilterSetting.Include : epcPatternFilterSettingCheckBox.CheckState == CheckState.Unchecked ? FilterSetting.Exclude : FilterSetting.NotSet;
                 m_EpcPattern = convertFilterPatternToRegex(epcPatternFilterSettingTextBox.Text);
             }
             catch (Exception ex)
@@ -168,7 +168,7 @@ namespace SessionOne
             {
                 // Pattern problems are reported only when the filter is in use, and from finally
                 // so they are shown even after an exception.
-                if (m_EpcPatternFilter != FilterSetting.None)
+                if (m_EpcPatternFilter != FilterSetting.NotSet)
                 {
                     if (wrongPrefixPostfixCount > 0)
                         writeOutputTextBox(wrongPrefixPostfixCount + " Filter(s) pattern Wrong");

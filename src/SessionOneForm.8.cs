@@ -227,8 +227,6 @@ namespace SessionOne
          }
          private delegate void UpdateStatus(Symbol.RFID3.Events.StatusEventData eventData);
          private delegate void UpdateRead(Symbol.RFID3.Events.ReadEventData eventData);
-         private delegate void UpdateReaderList(RFIDReaderEx rfidReader);
-         private delegate void writeOutputTextBoxDelegate(string stringToDisplay);
 
          private static string m_RssiSelectedTagEpcID = String.Empty;
 

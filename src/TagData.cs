@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using Symbol.RFID3;
 
@@ -58,30 +59,6 @@ namespace SessionOne
 			TowardsHappy = 2
 		}
 
-		/// <summary>
-		/// Readings for each antenna
-		/// </summary>
-		internal class AntennaReadStatistics
-		{
-			internal List<TagReadStatistics> m_AntennaReadHistory = new List<TagReadStatistics>();
-
-			internal int Count
-			{
-				get
-				{
-					return m_AntennaReadHistory.Count;
-				}
-			}
-			internal void addToReadHistory(TagData tag, DateTime localSeenTime)
-			{
-				//Create the ant data
-				TagReadStatistics tr = new TagReadStatistics(localSeenTime, tag);
-
-				//Add it to the list of readings for this antenna
-				m_AntennaReadHistory.Add(tr);
-
-			}
-		}
 		//There is a list per antenna
 		internal AntennaReadStatistics[] m_AntannaReadStatistics;
 
@@ -303,6 +280,56 @@ namespace SessionOne
         #endregion
 		#endregion
     }
+
+	/// <summary>
+	/// Readings for each antenna
+	/// </summary>
+	class AntennaReadStatistics : INotifyPropertyChanged
+	{
+			internal List<TagReadStatistics> m_AntennaReadHistory = new List<TagReadStatistics>();
+
+			public event PropertyChangedEventHandler PropertyChanged;
+
+			public int Count
+			{
+				get
+				{
+					return m_AntennaReadHistory.Count;
+				}
+			}
+			internal void addToReadHistory(TagData tag, DateTime localSeenTime)
+			{
+				//Create the ant data
+				TagReadStatistics tr = new TagReadStatistics(localSeenTime, tag);
+
+				//Add it to the list of readings for this antenna
+				m_AntennaReadHistory.Add(tr);
+				onCountChanged();
+			}
+
+			internal DateTime tagLastSeenTimeOnAntenna
+			{
+				get
+				{
+					return m_AntennaReadHistory[m_AntennaReadHistory.Count - 1].m_LocalSeenTime;
+				}
+			}
+
+			internal void clearReadHistory()
+			{
+				m_AntennaReadHistory.Clear();
+				onCountChanged();
+			}
+
+			private void onCountChanged()
+			{
+				PropertyChangedEventHandler handler = PropertyChanged;
+				if (handler != null)
+				{
+					handler(this, new PropertyChangedEventArgs("Count"));
+				}
+			}
+	}
 
 	#region TagReadStatistics class for storage of latest stats.
 	/// <summary>
