@@ -526,7 +526,7 @@ namespace SessionOne
                 m_FoundDevicesList.Clear();
                 // A fresh ID per session ties ProbeMatches to this probe.
                 m_ProbeUniversalUID = Guid.NewGuid().ToString();
-                m_ProbeListener = probeListener.sendProbeMessage(m_ProbeUniversalUID, Constants.MulticastAddress, m_DiscoveryLocalPort);
+                m_ProbeListener = probeListener.sendProbeMessage(m_ProbeUniversalUID, Environment.GetEnvironmentVariable("SESSIONONE_DISCOVERY_ADDRESS") ?? Constants.MulticastAddress, m_DiscoveryLocalPort);
             }
             catch (Exception ex)
             {
