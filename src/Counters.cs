@@ -1,19 +1,22 @@
-using System.ComponentModel;
+using System;
 
 namespace SessionOne
 {
     /// <summary>
-    /// Read counters shown on the main tab. The count labels bind to readCount, tagCount, readRate
-    /// and peakRate, so each change is announced.
+    /// Read counters shown on the main tab. The count labels bind to ReadCount, TagCount,
+    /// ReadRate and PeakRate; each change is announced by its Changed event.
     /// </summary>
-    class Counters : INotifyPropertyChanged
+    class Counters
     {
         private long m_ReadCount;
         private long m_TagCount;
         private long m_ReadRate;
         private long m_PeakRate;
 
-        public event PropertyChangedEventHandler PropertyChanged;
+        public event EventHandler ReadCountChanged;
+        public event EventHandler TagCountChanged;
+        public event EventHandler ReadRateChanged;
+        public event EventHandler PeakRateChanged;
 
         /// <summary>
         /// Reads per antenna, in the order of the reader's antenna IDs.
@@ -28,33 +31,32 @@ namespace SessionOne
         public long ReadCount
         {
             get { return m_ReadCount; }
-            set { m_ReadCount = value; onPropertyChanged("ReadCount"); }
+            set { m_ReadCount = value; changed(ReadCountChanged); }
         }
 
         public long TagCount
         {
             get { return m_TagCount; }
-            set { m_TagCount = value; onPropertyChanged("TagCount"); }
+            set { m_TagCount = value; changed(TagCountChanged); }
         }
 
         public long ReadRate
         {
             get { return m_ReadRate; }
-            set { m_ReadRate = value; onPropertyChanged("ReadRate"); }
+            set { m_ReadRate = value; changed(ReadRateChanged); }
         }
 
         public long PeakRate
         {
             get { return m_PeakRate; }
-            set { m_PeakRate = value; onPropertyChanged("PeakRate"); }
+            set { m_PeakRate = value; changed(PeakRateChanged); }
         }
 
-        private void onPropertyChanged(string name)
+        private void changed(EventHandler handler)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
             {
-                handler(this, new PropertyChangedEventArgs(name));
+                handler(this, EventArgs.Empty);
             }
         }
     }

@@ -309,9 +309,9 @@ namespace SessionOne
                     antennaCheckBox.BackColor = m_AntennaDisplayColor[antennaIndex];
                     antennaCheckBox.Tag = antennaID;
                     m_AntennaLabels[antennaIndex] = antennaCheckBox;
-                    // Binding the Text to "count" lets the button show each antenna's read count
+                    // Binding the Text to "Count" lets the button show each antenna's read count
                     // as the statistics object changes.
-                    m_AntennaLabels[antennaIndex].DataBindings.Add("Text", m_Counters.m_AntennaCount[antennaIndex], "count");
+                    m_AntennaLabels[antennaIndex].DataBindings.Add("Text", m_Counters.m_AntennaCount[antennaIndex], "Count");
                     mainFormToolTip.SetToolTip(antennaCheckBox, "Antenna " + antennaIndex + ": RF Mode " + antennaRFMode[antennaIndex].TableIndex + "/Tari "
                                                                                 + antennaRFMode[antennaIndex].Tari + ", Session " + m_Session + "/State " + 
                                                                                 ((isStateAware) ? "aware": "unaware"));

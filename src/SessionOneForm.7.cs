@@ -684,10 +684,10 @@ namespace SessionOne
                 m_UpdateStatusHandler = new UpdateStatus(myUpdateStatus);
                 m_UpdateReadHandler = new UpdateRead(myUpdateReadComplete);
                 //Initialize count and rate display
-                readCountLabel.DataBindings.Add("Text", m_Counters, "readCount");
-                tagCountLabel.DataBindings.Add("Text", m_Counters, "tagCount");
-                readRateLabel.DataBindings.Add("Text", m_Counters, "readRate");
-                peakRateLabel.DataBindings.Add("Text", m_Counters, "peakRate");
+                readCountLabel.DataBindings.Add("Text", m_Counters, "ReadCount");
+                tagCountLabel.DataBindings.Add("Text", m_Counters, "TagCount");
+                readRateLabel.DataBindings.Add("Text", m_Counters, "ReadRate");
+                peakRateLabel.DataBindings.Add("Text", m_Counters, "PeakRate");
                 itemNameLabel.DataBindings.Add("Text", itemNameSettingTextBox, "Text");
                 //Setup UI
                 initailizeUIOnAppLanch();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using Symbol.RFID3;
 
@@ -284,11 +283,11 @@ namespace SessionOne
 	/// <summary>
 	/// Readings for each antenna
 	/// </summary>
-	class AntennaReadStatistics : INotifyPropertyChanged
+	class AntennaReadStatistics
 	{
 			internal List<TagReadStatistics> m_AntennaReadHistory = new List<TagReadStatistics>();
 
-			public event PropertyChangedEventHandler PropertyChanged;
+			public event EventHandler CountChanged;
 
 			public int Count
 			{
@@ -323,10 +322,10 @@ namespace SessionOne
 
 			private void onCountChanged()
 			{
-				PropertyChangedEventHandler handler = PropertyChanged;
+				EventHandler handler = CountChanged;
 				if (handler != null)
 				{
-					handler(this, new PropertyChangedEventArgs("Count"));
+					handler(this, EventArgs.Empty);
 				}
 			}
 	}

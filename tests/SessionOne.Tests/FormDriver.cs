@@ -22,44 +22,51 @@ namespace SessionOne.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         public SessionOneForm Form;
-        readonly Thread m_Thread;
+
+        // One UI thread for the whole test run, as in the program: Mono's WinForms posts
+        // background worker completions to the first UI thread, so forms can't each have their own.
+        static readonly Control s_UiThread = startUiThread();
+
+        static Control startUiThread()
+        {
+            Control marshal = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                marshal = new Control();
+                marshal.CreateControl();
+                ready.Set();
+                Application.Run(new ApplicationContext());
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return marshal;
+        }
 
         FormDriver(Action<Registration> atRegistration)
         {
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Exception failure = null;
-            m_Thread = new Thread(() =>
+            s_UiThread.Invoke((Action)(() =>
             {
-                try
+                // The licence dialog opens inside the constructor; an unregistered user deals
+                // with it (by default: clicks Close) and goes on.
+                System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
+                dialogTimer.Tick += (s, e) =>
                 {
-                    // The licence dialog opens inside the constructor; an unregistered user deals
-                    // with it (by default: clicks Close) and goes on.
-                    System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
-                    dialogTimer.Tick += (s, e) =>
+                    Registration registration = Application.OpenForms.OfType<Registration>().FirstOrDefault();
+                    if (registration != null && registration.Visible)
                     {
-                        Registration registration = Application.OpenForms.OfType<Registration>().FirstOrDefault();
-                        if (registration != null && registration.Visible)
-                        {
-                            dialogTimer.Stop();
-                            (atRegistration ?? (r => Field<Button>(r, "closeButton").PerformClick()))(registration);
-                        }
-                    };
-                    dialogTimer.Start();
-                    Form = new SessionOneForm();
-                    dialogTimer.Dispose();
-                    Form.Shown += (s, e) => shown.Set();
-                    Application.Run(Form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                    shown.Set();
-                }
-            });
-            m_Thread.SetApartmentState(ApartmentState.STA);
-            m_Thread.Start();
-            Assert.True(shown.WaitOne(60000), "main window did not open");
-            Assert.Null(failure);
+                        dialogTimer.Stop();
+                        (atRegistration ?? (r => Field<Button>(r, "closeButton").PerformClick()))(registration);
+                    }
+                };
+                dialogTimer.Start();
+                Form = new SessionOneForm();
+                dialogTimer.Dispose();
+                Form.Show();
+            }));
         }
 
         public static FormDriver Start(bool keepSettings = false, Action<Registration> atRegistration = null)
@@ -215,17 +222,10 @@ namespace SessionOne.Tests
         /// </summary>
         public void Dispose()
         {
-            if (Form.IsHandleCreated && !Form.IsDisposed)
+            if (!Form.IsDisposed)
             {
-                try
-                {
-                    Ui(() => Form.Close());
-                }
-                catch (ObjectDisposedException)
-                {
-                }
+                Ui(() => Form.Close());
             }
-            m_Thread.Join(30000);
             ((IDisposable)Field<object>(Form, "m_DeviceDiscovery")).Dispose();
         }
     }
