@@ -649,9 +649,9 @@ namespace SessionOne
                 try
                 {
                     if (cb.Checked == false)
-                        m_ReaderManagement.ReadPoint.SetReadPointStatus(antenna, READPOINT_STATUS.READPOINT_STATUS_DISABLE);
-                    else
                         m_ReaderManagement.ReadPoint.SetReadPointStatus(antenna, READPOINT_STATUS.READPOINT_STATUS_ENABLE);
+                    else
+                        m_ReaderManagement.ReadPoint.SetReadPointStatus(antenna, READPOINT_STATUS.READPOINT_STATUS_DISABLE);
 
                 }
                 catch (InvalidUsageException iu)

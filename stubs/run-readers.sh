@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the stand-in readers (ReaderDevices) in the readers' namespace of the test network:
-# rdr-alpha (192.0.2.11) and rdr-beta (192.0.2.12), announcing themselves to SessionOne's address.
+# FX7400alpha (192.0.2.11) and FX7400beta (192.0.2.12), announcing themselves to SessionOne's address.
 # They run until their standard input closes, then say Bye.
 cd "$(dirname "$0")"
 exec ip netns exec sessionone-readers mono ReaderDevices/bin/Debug/net48/ReaderDevices.exe --hello-to 192.0.2.1 \

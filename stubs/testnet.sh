@@ -15,8 +15,8 @@ hosts() {
     cat > /etc/netns/$1/hosts <<HOSTS
 127.0.0.1 localhost
 192.0.2.1 sessionone-host
-192.0.2.11 rdr-alpha.sim.test rdr-alpha
-192.0.2.12 rdr-beta.sim.test rdr-beta
+192.0.2.11 FX7400alpha.sim.test FX7400alpha
+192.0.2.12 FX7400beta.sim.test FX7400beta
 HOSTS
     echo "nameserver 127.0.0.1" > /etc/netns/$1/resolv.conf
 }

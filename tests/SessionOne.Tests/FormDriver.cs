@@ -175,9 +175,17 @@ namespace SessionOne.Tests
             }
         }
 
-        public void WaitForOutput(string text, int milliseconds = 20000)
+        /// <summary>
+        /// Waits for a message in the output box, written after the given length of output.
+        /// </summary>
+        public void WaitForOutput(string text, int after = 0, int milliseconds = 20000)
         {
-            WaitFor(() => Control<TextBox>("outputTextBox").Text.Contains(text), "\"" + text + "\"", milliseconds);
+            WaitFor(() => Control<TextBox>("outputTextBox").Text.IndexOf(text, after) >= 0, "\"" + text + "\"", milliseconds);
+        }
+
+        public int OutputLength
+        {
+            get { return Output.Length; }
         }
 
         /// <summary>

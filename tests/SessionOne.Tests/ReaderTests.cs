@@ -11,10 +11,14 @@ namespace SessionOne.Tests
     /// </summary>
     public class ReaderTests
     {
-        internal static FormDriver Connected()
+        /// <summary>
+        /// Starts SessionOne, types the reader's address or name and presses Connect. Each address
+        /// is a simulated reader of its own, so tests that change a reader's settings use their own.
+        /// </summary>
+        internal static FormDriver Connected(string reader = "127.0.0.1")
         {
             FormDriver app = FormDriver.Start();
-            app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "127.0.0.1");
+            app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = reader);
             app.Click("connectButton");
             app.WaitForOutput("is connected via LLRP");
             app.WaitFor(() => app.Control<Button>("connectButton").Text == "Disconnect", "connect to finish");
@@ -23,14 +27,26 @@ namespace SessionOne.Tests
 
         internal static void Inventory(FormDriver app)
         {
+            int mark = app.OutputLength;
             app.Click("startStopInventoryButton");
-            app.WaitForOutput("Inventory started");
+            app.WaitForOutput("Inventory started", mark);
         }
 
         internal static void StopInventory(FormDriver app)
         {
+            int mark = app.OutputLength;
             app.Click("startStopInventoryButton");
-            app.WaitForOutput("Inventory stopped");
+            app.WaitForOutput("Inventory stopped", mark);
+        }
+
+        internal static ListViewItem Row(FormDriver app, string epc)
+        {
+            return app.Ui(() => app.Control<ListView>("tagReadsListView").Items[epc]);
+        }
+
+        internal static void Select(FormDriver app, string epc)
+        {
+            app.Ui(() => app.Control<ListView>("tagReadsListView").Items[epc].Selected = true);
         }
 
         internal static string[] Rows(FormDriver app)
