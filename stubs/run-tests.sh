@@ -7,5 +7,5 @@ dotnet build tests/SessionOne.Tests/SessionOne.Tests.csproj
 dotnet build stubs/ReaderDevices/ReaderDevices.csproj
 bash stubs/testnet.sh up
 trap 'bash stubs/testnet.sh down' EXIT
-export RFID3_FIELD="$PWD/stubs/field.txt" SESSIONONE_DISCOVERY_ADDRESS=192.0.2.11 MONO_IOMAP=all
+export RFID3_FIELD="$PWD/stubs/field.txt" SESSIONONE_DISCOVERY_ADDRESS=192.0.2.10 MONO_IOMAP=all
 ip netns exec sessionone-app xvfb-run -a dotnet test tests/SessionOne.Tests/SessionOne.Tests.csproj --no-build "$@"

@@ -10,7 +10,7 @@ bash stubs/testnet.sh up
 exec 3> >(bash stubs/run-readers.sh)
 READERS=$!
 trap 'exec 3>&-; wait $READERS; bash stubs/testnet.sh down' EXIT
-export RFID3_FIELD="$PWD/stubs/field.txt" SESSIONONE_DISCOVERY_ADDRESS=192.0.2.11 MONO_IOMAP=all
+export RFID3_FIELD="$PWD/stubs/field.txt" SESSIONONE_DISCOVERY_ADDRESS=192.0.2.10 MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then
     ip netns exec sessionone-app mono src/bin/Debug/net48/SessionOne.exe
 else

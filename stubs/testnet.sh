@@ -2,7 +2,8 @@
 # Test network for SessionOne: two network namespaces joined by a veth pair.
 #   sessionone-app      the program's namespace; its only Ethernet interface is so-app0
 #                       (192.0.2.1), with the multicast range 224.0.0.0/4 routed on it
-#   sessionone-readers  the stand-in readers' namespace: so-rdr0 with 192.0.2.11 and 192.0.2.12
+#   sessionone-readers  the stand-in readers' namespace: so-rdr0 with 192.0.2.11 and 192.0.2.12,
+#                       and 192.0.2.10, where they take the probes sent to the whole group
 # /etc/netns/<name>/hosts names every address, so lookups need no outside DNS; the namespaces
 # have no other link, so nothing sent in them leaves them.
 # Usage: testnet.sh up | down
@@ -34,6 +35,7 @@ case "$1" in
         ip -n $APP link set so-app0 up
         ip -n $APP route add 224.0.0.0/4 dev so-app0
         ip -n $READERS link set lo up
+        ip -n $READERS addr add 192.0.2.10/24 dev so-rdr0
         ip -n $READERS addr add 192.0.2.11/24 dev so-rdr0
         ip -n $READERS addr add 192.0.2.12/24 dev so-rdr0
         ip -n $READERS link set so-rdr0 up
