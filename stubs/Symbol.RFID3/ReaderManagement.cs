@@ -128,17 +128,14 @@ namespace Symbol.RFID3
 
     public class LedInfo
     {
+        /// <summary>
+        /// The simulated LED keeps its colour only.
+        /// </summary>
         public LedInfo(LED_COLOR color, int durationSeconds, bool blink)
         {
             Color = color;
-            DurationSeconds = durationSeconds;
-            Blink = blink;
         }
 
-        public LED_COLOR Color { get; private set; }
-
-        public int DurationSeconds { get; private set; }
-
-        public bool Blink { get; private set; }
+        internal LED_COLOR Color { get; private set; }
     }
 }

@@ -63,10 +63,8 @@ namespace Symbol.RFID3
                     return EpcBank;
                 case MEMORY_BANK.MEMORY_BANK_TID:
                     return Tid;
-                case MEMORY_BANK.MEMORY_BANK_USER:
-                    return User;
                 default:
-                    return new byte[0];
+                    return User;
             }
         }
 
