@@ -78,6 +78,19 @@ namespace SessionOne.Tests
         }
 
         [Fact]
+        public void ConnectToAnAddressWithNoReaderNameIsReportedAsFailed()
+        {
+            using (FormDriver app = FormDriver.Start())
+            {
+                app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "192.0.2.99");
+                app.Click("connectButton");
+                app.WaitForOutput("192.0.2.99  |  <unknown>: LLRP connection failed");
+                app.WaitFor(() => app.Control<Button>("connectButton").Text == "Connect", "the Connect button to come back");
+                Assert.Empty(app.Ui(() => app.Control<GroupBox>("antennaGroupBox").Controls.Cast<Control>().ToArray()));
+            }
+        }
+
+        [Fact]
         public void InventoryListsTheFieldTagsWithCountsAndStopEndsIt()
         {
             using (FormDriver app = Connected())
