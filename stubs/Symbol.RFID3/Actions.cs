@@ -71,6 +71,10 @@ namespace Symbol.RFID3
     {
         private const int RoundMilliseconds = 50;
 
+        // Air time the simulated reader takes to singulate one tag; reads in a round are stamped
+        // this far apart.
+        private const double SingulationMilliseconds = 2.5;
+
         private readonly RFIDReader m_Reader;
         private readonly object m_Lock = new object();
         private Thread m_Thread;
@@ -205,6 +209,7 @@ namespace Symbol.RFID3
         private List<TagData> readRound(SimulatedDevice device, ushort channelIndex)
         {
             List<TagData> read = new List<TagData>();
+            DateTime roundStart = DateTime.UtcNow;
             lock (SimulatedField.Lock)
             {
                 foreach (SimulatedTag tag in SimulatedField.Tags)
@@ -226,6 +231,7 @@ namespace Symbol.RFID3
                     }
                     TagData data = new TagData(tag, ACCESS_OPERATION_CODE.ACCESS_OPERATION_NONE);
                     data.ChannelIndex = channelIndex;
+                    data.SeenTime.UTCTime.LastSeenTimeStamp = roundStart.AddMilliseconds(read.Count * SingulationMilliseconds);
                     read.Add(data);
                 }
             }
