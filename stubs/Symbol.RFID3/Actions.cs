@@ -229,9 +229,8 @@ namespace Symbol.RFID3
                     {
                         continue;
                     }
-                    TagData data = new TagData(tag, ACCESS_OPERATION_CODE.ACCESS_OPERATION_NONE);
+                    TagData data = new TagData(tag, ACCESS_OPERATION_CODE.ACCESS_OPERATION_NONE, roundStart.AddMilliseconds(read.Count * SingulationMilliseconds));
                     data.ChannelIndex = channelIndex;
-                    data.SeenTime.UTCTime.LastSeenTimeStamp = roundStart.AddMilliseconds(read.Count * SingulationMilliseconds);
                     read.Add(data);
                 }
             }
@@ -346,7 +345,7 @@ namespace Symbol.RFID3
     /// </summary>
     public class TagData
     {
-        internal TagData(SimulatedTag tag, ACCESS_OPERATION_CODE opCode)
+        internal TagData(SimulatedTag tag, ACCESS_OPERATION_CODE opCode, DateTime seenUtc)
         {
             TagID = tag.TagID;
             AntennaID = tag.AntennaID;
@@ -356,7 +355,7 @@ namespace Symbol.RFID3
             TagSeenCount = 1;
             OpCode = opCode;
             OpStatus = ACCESS_OPERATION_STATUS.ACCESS_SUCCESS;
-            SeenTime = new TagSeenTime(DateTime.UtcNow);
+            SeenTime = new TagSeenTime(seenUtc);
         }
 
         public string TagID { get; private set; }

@@ -375,7 +375,7 @@ namespace Symbol.RFID3
             internal SingulationControl Copy()
             {
                 SingulationControl copy = (SingulationControl)MemberwiseClone();
-                copy.Action = (SingulationAction)Action.MemberwiseCopy();
+                copy.Action = Action.Copy();
                 return copy;
             }
         }
@@ -394,9 +394,9 @@ namespace Symbol.RFID3
 
             public SL_FLAG SLFlag { get; set; }
 
-            internal object MemberwiseCopy()
+            internal SingulationAction Copy()
             {
-                return MemberwiseClone();
+                return (SingulationAction)MemberwiseClone();
             }
         }
     }

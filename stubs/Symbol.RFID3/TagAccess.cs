@@ -25,7 +25,7 @@ namespace Symbol.RFID3
                 byte[] bank = tag.Bank(readAccessParams.MemoryBank);
                 long count = readAccessParams.ByteCount == 0 ? bank.Length - (long)readAccessParams.ByteOffset : readAccessParams.ByteCount;
                 checkRange(bank, readAccessParams.ByteOffset, count, RFIDResults.RFID_ACCESS_READ_FAILURE);
-                TagData result = new TagData(tag, ACCESS_OPERATION_CODE.ACCESS_OPERATION_READ);
+                TagData result = new TagData(tag, ACCESS_OPERATION_CODE.ACCESS_OPERATION_READ, DateTime.UtcNow);
                 result.MemoryBank = readAccessParams.MemoryBank;
                 result.MemoryBankData = SimulatedTag.ToHex(bank, (int)readAccessParams.ByteOffset, (int)count);
                 return result;
