@@ -568,6 +568,7 @@ namespace SessionOne
                         }
                         rr = findMetaData(timeout);
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                         break;
                     case Keys.Escape:
                         if (cb.SelectedItem != null)

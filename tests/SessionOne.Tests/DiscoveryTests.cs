@@ -84,12 +84,17 @@ namespace SessionOne.Tests
             using (FormDriver app = FormDriver.Start())
             {
                 app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "beta");
-                app.Key("readersComboBox", Keys.Enter);
+                app.Press("readersComboBox", Keys.Enter);
                 app.WaitForOutput(Beta + ":Reader Infoimation Received");
                 Assert.Equal(Beta, app.Ui(() => app.Control<ComboBox>("readersComboBox").SelectedItem.ToString()));
 
+                // Enter on a reader already listed keeps it selected.
+                app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "FX7400beta");
+                app.Press("readersComboBox", Keys.Enter);
+                Assert.Equal(Beta, app.Ui(() => app.Control<ComboBox>("readersComboBox").SelectedItem?.ToString()));
+
                 app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "gamma");
-                app.Key("readersComboBox", Keys.Enter);
+                app.Press("readersComboBox", Keys.Enter);
                 Assert.Contains(" Host name not resolved: ", app.Output);
             }
         }

@@ -155,6 +155,33 @@ namespace SessionOne.Tests
             Ui(() => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(Control<Control>(control), new object[] { new KeyEventArgs(key) }));
         }
 
+        /// <summary>
+        /// Presses a key as the keyboard does: its key down and key up reach the focused control
+        /// as X key events, the way SendKeys sends them to the active window (with no window
+        /// manager under Xvfb no window is active, so they go to the control directly). The key
+        /// down's character then follows as a key press.
+        /// </summary>
+        public void Press(string control, Keys key)
+        {
+            Ui(() =>
+            {
+                Control target = Control<Control>(control);
+                target.Focus();
+                Assembly forms = typeof(Control).Assembly;
+                Type msgType = forms.GetType("System.Windows.Forms.MSG");
+                System.Collections.Queue keys = new System.Collections.Queue();
+                foreach (int message in new[] { 0x100, 0x101 }) // WM_KEYDOWN, WM_KEYUP
+                {
+                    object msg = Activator.CreateInstance(msgType);
+                    msgType.GetField("message", Any).SetValue(msg, Enum.ToObject(forms.GetType("System.Windows.Forms.Msg"), message));
+                    msgType.GetField("wParam", Any).SetValue(msg, (IntPtr)key);
+                    keys.Enqueue(msg);
+                }
+                forms.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", Any).Invoke(null, new object[] { target.Handle, keys });
+                Application.DoEvents();
+            });
+        }
+
         public string Output
         {
             get { return Ui(() => Control<TextBox>("outputTextBox").Text); }
