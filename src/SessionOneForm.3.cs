@@ -101,7 +101,7 @@ namespace SessionOne
 
                 ListView.ColumnHeaderCollection columns = tagReadsListView.Columns;
 
-                foreach (ColumnHeader col in columns)
+                foreach (ColumnHeader col in new System.Collections.ArrayList(columns))
                 {
                     if (col.Name == "Antenna" ||
                         col.Name == "Lag")

@@ -74,6 +74,12 @@ namespace SessionOne.Tests
                 Assert.Contains("Disconnected from localhost", app.Output);
                 Assert.Empty(app.Ui(() => app.Control<GroupBox>("antennaGroupBox").Controls.Cast<Control>().ToArray()));
                 Assert.Equal(0, app.Ui(() => app.Control<ComboBox>("rfModesComboBox").Items.Count));
+
+                // Connecting again replaces the antenna columns of the last connection.
+                app.Click("connectButton");
+                app.WaitFor(() => app.Control<Button>("connectButton").Text == "Disconnect", "connect again");
+                Assert.Equal(4, app.Ui(() => app.Control<GroupBox>("antennaGroupBox").Controls.OfType<CheckBox>().Count()));
+                Assert.Equal(12, app.Ui(() => app.Control<ListView>("tagReadsListView").Columns.Cast<ColumnHeader>().Count(c => c.Name == "Antenna")));
             }
         }
 
