@@ -153,13 +153,12 @@ namespace SessionOne
                                 newDevice = messageParser(message.GetReaderAtBodyContents());
                                 if (newDevice != null)
                                 {
-                                    //Register the new device
-                                    OnNewDeviceFound(new DeviceEventArgs(newDevice));
-                                    // This runs after OnNewDeviceFound, which already used the IP
-                                    // address for duplicate filtering, so an empty address is
-                                    // stored there before this fills it in.
+                                    // The sender's address stands in for a missing one before
+                                    // OnNewDeviceFound uses it for duplicate filtering.
                                     if (string.IsNullOrEmpty(newDevice.IPAddress))
                                         newDevice.IPAddress = ipAddress.Split(':')[0];
+                                    //Register the new device
+                                    OnNewDeviceFound(new DeviceEventArgs(newDevice));
                                 }
                             }
                         }
@@ -176,10 +175,10 @@ namespace SessionOne
                             newDevice = messageParser(message.GetReaderAtBodyContents());
                             if (newDevice != null)
                             {
-                                //Register the new device
-                                OnNewDeviceFound(new DeviceEventArgs(newDevice));
                                 if (string.IsNullOrEmpty(newDevice.IPAddress))
                                     newDevice.IPAddress = ipAddress.Split(':')[0];
+                                //Register the new device
+                                OnNewDeviceFound(new DeviceEventArgs(newDevice));
                             }
                             break;
                         }
@@ -456,8 +455,7 @@ namespace SessionOne
             {
                 DeviceEventArgs deviceEvent = (DeviceEventArgs)accessEvent.Argument;
                 DeviceInfo deviceInfo = deviceEvent.m_DeviceInfo;                
-                // If this throws, Result stays null and the completed handler logs instead of
-                // raising the event.
+                // If this throws, Result stays null and the completed handler raises no event.
                 deviceInfo.updateDeviceInfo();
                 accessEvent.Result = deviceEvent;
             }
@@ -478,8 +476,10 @@ namespace SessionOne
             try
             {
                 DeviceEventArgs args = (DeviceEventArgs)accessEvents.Result;
-                // Throws if nobody subscribed or Result is null; both cases are only logged.
-                m_NewDeviceFound(this, args);
+                // A null Result means the update failed, and no event is raised; if nobody
+                // subscribed, this throws and is only logged.
+                if (args != null)
+                    m_NewDeviceFound(this, args);
             }
             catch (Exception ex)
             {
@@ -582,7 +582,8 @@ namespace SessionOne
         {
             try
             {
-                // Each call creates a new listener; a previous one is not disposed here.
+                // Each call creates a new listener; a previous one is disposed first.
+                Stop();
                 m_HelloByeListener = new HelloByeListner();
             }
             catch (Exception hex)

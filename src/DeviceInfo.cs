@@ -136,10 +136,17 @@ namespace SessionOne
             IPHostEntry hostEntry = new IPHostEntry();
             try
             {
-                // The DNS lookup and the metadata request share one try, so if the lookup throws,
-                // the request is never sent and HostName stays unset.
-                hostEntry = Dns.GetHostEntry(this.IPAddress);
-                this.HostName = hostEntry.HostName;
+                // If the lookup throws, HostName stays unset and the metadata request is still
+                // sent.
+                try
+                {
+                    hostEntry = Dns.GetHostEntry(this.IPAddress);
+                    this.HostName = hostEntry.HostName;
+                }
+                catch (Exception exp)
+                {
+                    ErrorLogs.WriteErrorLog(exp);
+                }
 
                 if (!string.IsNullOrEmpty(this.m_TransportAddress))
                 {
@@ -192,16 +199,16 @@ namespace SessionOne
                 // A Get request carries no body content.
                 envelope.Body = string.Empty;
 
-                StringWriter sw = new StringWriter();
+                // Written as UTF-8, the encoding its XML declaration then names.
+                MemoryStream ms = new MemoryStream();
                 XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
                 ns.Add("wsa", @"http://schemas.xmlsoap.org/ws/2004/08/addressing");
                 ns.Add("soap", @"http://www.w3.org/2003/05/soap-envelope");
-                XmlTextWriter tw = new XmlTextWriter(sw);
+                XmlTextWriter tw = new XmlTextWriter(ms, new System.Text.UTF8Encoding(false));
 
                 xsr.Serialize(tw, envelope, ns);
-                sw.Close();
                 tw.Close(); 
-                requestMessage = sw.ToString();
+                requestMessage = System.Text.Encoding.UTF8.GetString(ms.ToArray());
             }
             catch(Exception exp)
             {
@@ -251,6 +258,10 @@ namespace SessionOne
             {
                 isSuccessfull = false;
                 ErrorLogs.WriteErrorLog(exp);
+                // An error status carries its response, which is closed here.
+                WebException webException = exp as WebException;
+                if (webException != null && webException.Response != null)
+                    webException.Response.Close();
             }
 
             try

@@ -85,6 +85,7 @@ namespace SessionOne
             {
                 string messageData = System.Text.Encoding.UTF8.GetString(data, 0, data.Length);
                 XmlTextReader xmlReader = new XmlTextReader(new StringReader(messageData));
+                xmlReader.DtdProcessing = DtdProcessing.Prohibit;
                 Message msg = Message.CreateMessage(xmlReader, Constants.BufferSize, MessageVersion.Soap12WSAddressingAugust2004);
                 EventHandler<MessageEventArgs> handler = HelloByeMessageReceived;
                 if (handler != null)

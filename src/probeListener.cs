@@ -76,8 +76,8 @@ namespace SessionOne
                 probeEnvelope.Items[0] = probeHeader;
                 probeEnvelope.Items[1] = body;
 
-                //serialize to string
-                StringWriter strWriter = new StringWriter();
+                //serialize to UTF-8 bytes, the encoding the XML declaration then names
+                MemoryStream probeStream = new MemoryStream();
                 
                 //Register a Namespace & set the namespace prefixes which changes the way the Xmlserializer  deserilaize the output 
                 XmlSerializerNamespaces qNs = new XmlSerializerNamespaces();
@@ -86,14 +86,13 @@ namespace SessionOne
                 qNs.Add("soap", "http://www.w3.org/2003/05/soap-envelope");
                 qNs.Add("wsd", "http://schemas.xmlsoap.org/ws/2005/04/discovery");
 
-                //XML writer to a string
-                XmlTextWriter xmlWriter = new XmlTextWriter(strWriter);
+                //XML writer to the byte stream
+                XmlTextWriter xmlWriter = new XmlTextWriter(probeStream, new UTF8Encoding(false));
                 
                 //Serialize Message with the registered XMLSerializerNamespaces
                 xmlSerializer.Serialize(xmlWriter, probeEnvelope, qNs);
                 xmlWriter.Close();
-                strWriter.Close();
-                probeMessage = strWriter.ToString();
+                probeMessage = Encoding.UTF8.GetString(probeStream.ToArray());
             }
             catch (Exception ex)
             {
@@ -158,6 +157,8 @@ namespace SessionOne
                     sender.Connect(ipAddress, 3702); 
 
                     sendIPEndPoint = sender.Client.LocalEndPoint as IPEndPoint;
+                    // The other senders take the port this one got, which the listener binds.
+                    localPort = (uint)sendIPEndPoint.Port;
                     sender.Send(probeBytes, probeBytes.Length);
 
                     sender.Close();
@@ -175,6 +176,7 @@ namespace SessionOne
             catch (Exception ex)
             {
                 ErrorLogs.WriteErrorLog(ex);
+                throw;
             }
             finally
             {
@@ -241,6 +243,7 @@ namespace SessionOne
                 string probeResponsedata = System.Text.Encoding.ASCII.GetString(data, 0, data.Length);
                 StringReader strReader = new StringReader(probeResponsedata);
                 XmlTextReader xmlReader = new XmlTextReader(strReader);
+                xmlReader.DtdProcessing = DtdProcessing.Prohibit;
                 Message msg = Message.CreateMessage(xmlReader, 4096, MessageVersion.Soap12WSAddressingAugust2004);                
                 OnProbeResponseArrived(new MessageEventArgs(msg, endPoint));                
             }

@@ -15,21 +15,37 @@ namespace SessionOne.Tests
     {
         readonly Process m_Process;
 
-        public StandInReaders()
+        public StandInReaders() : this("bash", "run-readers.sh")
+        {
+        }
+
+        /// <summary>
+        /// Other stand-in readers in the readers' namespace, given as ReaderDevices arguments.
+        /// </summary>
+        public StandInReaders(string readerDevicesArguments)
+            : this("ip", "netns exec sessionone-readers mono ReaderDevices/bin/Debug/net48/ReaderDevices.exe " + readerDevicesArguments)
+        {
+        }
+
+        StandInReaders(string program, string arguments)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
-            ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(root, "stubs", "run-readers.sh"));
+            ProcessStartInfo start = new ProcessStartInfo(program, arguments);
+            start.WorkingDirectory = Path.Combine(root, "stubs");
             start.UseShellExecute = false;
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
             m_Process = Process.Start(start);
             // Each reader prints a line once it listens.
-            m_Process.StandardOutput.ReadLine();
-            m_Process.StandardOutput.ReadLine();
+            int readers = program == "bash" ? 2 : arguments.Split(new[] { "--reader" }, StringSplitOptions.None).Length - 1;
+            for (int i = 0; i < readers; i++)
+            {
+                m_Process.StandardOutput.ReadLine();
+            }
         }
 
         /// <summary>
@@ -74,6 +90,16 @@ namespace SessionOne.Tests
                 Assert.Contains(Beta, Listed(app));
                 app.WaitFor(() => app.Control<Button>("deviceDiscoveryButton").Text == "Find readers", "discovery to stop", 10000);
                 Assert.Contains("Discovery Stopped", app.Output);
+            }
+
+            // Matches that carry no transport address are told apart by their senders.
+            using (new StandInReaders("--group 192.0.2.10 --reader 192.0.2.11 XAddrs= --reader 192.0.2.12 XAddrs="))
+            using (FormDriver app = FormDriver.Start())
+            {
+                app.Click("deviceDiscoveryButton");
+                app.WaitFor(() => app.Control<Label>("totalReadersLabel").Text == "2 Readers Found", "two readers without transport addresses");
+                Assert.Contains("FX7400beta  |  <unknown>", Listed(app));
+                app.Click("deviceDiscoveryButton");
             }
         }
 
@@ -140,6 +166,17 @@ namespace SessionOne.Tests
                 app.Call("modelNameLabel_LinkClicked", app.Control<LinkLabel>("modelNameLabel"), null);
                 Assert.Contains("ftp://192.0.2.12/model", app.Output);
                 app.Click("deviceDiscoveryButton");
+            }
+
+            // An address with no host name still gives the reader's details.
+            using (new StandInReaders("--reader 192.0.2.10 FriendlyName=Gate FirmwareVersion=2.0.0-sim"))
+            using (FormDriver app = FormDriver.Start())
+            {
+                app.Ui(() => app.Control<ComboBox>("readersComboBox").Text = "192.0.2.10");
+                app.Press("readersComboBox", Keys.Enter);
+                app.WaitForOutput(":Reader Infoimation Received");
+                Assert.Equal("192.0.2.10  |  Gate", app.Ui(() => app.Control<ComboBox>("readersComboBox").SelectedItem.ToString()));
+                Assert.Equal("Firmware: 2.0.0-sim", app.Text("firmwareVersionLabel"));
             }
         }
 
