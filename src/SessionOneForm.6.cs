@@ -420,6 +420,11 @@ namespace SessionOne
                                 m_ConnectedReader.Actions.TagAccess.WriteWait(m_SelectedTagEpcID,
                                                                                    (WriteAccessParams)accessOpParams.m_AccessParams, null);
                             }
+                            else
+                            {
+                                // With no tag selected nothing is written.
+                                accessOperResults.m_AccessResult = RFIDResults.RFID_ACCESS_NOT_INITIATED;
+                            }
                         }
                     }
                     catch (OperationFailureException ofe)
@@ -480,6 +485,10 @@ namespace SessionOne
                             else if (ACCESS_OPERATION_CODE.ACCESS_OPERATION_WRITE == result.m_AccessOperation)
                             {
                                 writeOutputTextBox ( " User Memory Write succeed ");
+                            }
+                            else if (ACCESS_OPERATION_CODE.ACCESS_OPERATION_READ == result.m_AccessOperation)
+                            {
+                                writeOutputTextBox(" Memory Read Failed : " + result.m_ReadTag.OpStatus.ToString());
                             }
                         }
                         else if (ACCESS_OPERATION_CODE.ACCESS_OPERATION_READ == result.m_AccessOperation)

@@ -21,24 +21,24 @@ namespace SessionOne
         {
             try
             {
-                // All three maps are replaced before the dialog opens, so cancelling the dialog or
-                // failing to read the file still leaves the previous mappings discarded and the
-                // lookups empty.
-                m_ImageMap = new Dictionary<string, Image>();
-                m_NameMap = new Dictionary<string, string>();
-                m_GpoMap = new Dictionary<string, int>();
                 imageMapOpenFileDialog.InitialDirectory = m_LastImageMapDirectory;
                 imageMapOpenFileDialog.Filter = "Image map files (*.CSV; *.TXT)|*.CSV;*.TXT;";
                 if (imageMapOpenFileDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // All three maps are replaced once a file is chosen, so failing to read it
+                    // still leaves the previous mappings discarded and the lookups empty;
+                    // cancelling the dialog keeps them.
+                    m_ImageMap = new Dictionary<string, Image>();
+                    m_NameMap = new Dictionary<string, string>();
+                    m_GpoMap = new Dictionary<string, int>();
                     imageMapTextBox.ForeColor = SystemColors.WindowText;
                     imageMapTextBox.Text = imageMapOpenFileDialog.FileName;
                     m_LastImageMapDirectory = Path.GetDirectoryName(imageMapOpenFileDialog.FileName);
                     try
                     {
-                        StreamReader reader = new StreamReader(imageMapOpenFileDialog.OpenFile());
                         bool hadDuplicatesImage = false;
                         bool hadDuplicatesName = false;
+                        using (StreamReader reader = new StreamReader(imageMapOpenFileDialog.OpenFile()))
                         while (reader.Peek() >= 0)
                         {
                             string line = reader.ReadLine();
@@ -116,11 +116,9 @@ namespace SessionOne
                                         if (gpoString.StartsWith("gpo", StringComparison.OrdinalIgnoreCase))
                                         {
                                             string[] gpoPieces = gpoString.Split(' ');
-                                            // A repeated tag in this column raises
-                                            // ArgumentException from Add, which the handlers here
-                                            // do not catch, so it goes to the outer handler; rows
-                                            // already loaded stay in the maps, but no count labels
-                                            // are written.
+                                            // A repeated tag in this column, or "gpo" with no
+                                            // number, is skipped like the other columns; the first
+                                            // entry is kept.
                                             if (int.TryParse(gpoPieces[1], out gpoNumber))
                                             {
                                                 m_GpoMap.Add(pieces[0], gpoNumber);
@@ -128,6 +126,14 @@ namespace SessionOne
                                         }
                                     }
                                     catch (ArgumentNullException)
+                                    {
+                                        //Ignore these lines.
+                                    }
+                                    catch (ArgumentException)
+                                    {
+                                        //Ignore these lines.
+                                    }
+                                    catch (IndexOutOfRangeException)
                                     {
                                         //Ignore these lines.
                                     }
@@ -531,10 +537,10 @@ namespace SessionOne
                     readerNameLabel.LinkArea = new LinkArea(0, readerNameLabel.Text.Length);
                 }
                 modelNameLabel.Text = rr.ModelName + " " + rr.ModelNumber;
+                modelNameLabel.Tag = rr;
                 if (string.Empty != rr.ModelUrl)
                 {
                     modelNameLabel.LinkArea = new LinkArea(0, modelNameLabel.Text.Length);
-                    modelNameLabel.Tag = rr;
                 }
             }
             catch (Exception ex)
@@ -821,6 +827,14 @@ namespace SessionOne
                 try
                 {
                     PingReply pingReply = ping.Send(ipAddress);
+                    // Whether the ping succeeded or failed, the button result is shown for 10 s
+                    // and then reset by pingButtonTimer_Tick.
+                    m_PingButtonTimer = new System.Windows.Forms.Timer();
+                    m_PingButtonTimer.Interval = 10000;
+                    m_PingButtonTimer.Tag = button;
+                    m_PingButtonTimer.Tick += new EventHandler(pingButtonTimer_Tick);
+                    m_PingButtonTimer.Enabled = true;
+                    m_PingButtonTimer.Start();
                     if (pingReply.Status == IPStatus.Success)
                     {
 
@@ -857,9 +871,8 @@ namespace SessionOne
                                 catch (InvalidUsageException ex)
                                 {
                                     writeOutputTextBox(OutputTextBoxDisplayResource.UserLEDExcpetion + ex.VendorMessage);
-                                    // After an LED failure the method returns before the reset
-                                    // timer is created, so the ping button and the disabled
-                                    // controls are not turned back on here.
+                                    // After an LED failure the method returns; the reset timer
+                                    // already runs and turns the controls back on.
                                     return;
                                 }
                                 catch (OperationFailureException ex)
@@ -891,14 +904,6 @@ namespace SessionOne
                         button.BackColor = Color.IndianRed;
                         button.Text = "FAIL";
                     }
-                    // Whether the ping succeeded or failed, the button result is shown for 10 s
-                    // and then reset by pingButtonTimer_Tick.
-                    m_PingButtonTimer = new System.Windows.Forms.Timer();
-                    m_PingButtonTimer.Interval = 10000;
-                    m_PingButtonTimer.Tag = button;
-                    m_PingButtonTimer.Tick += new EventHandler(pingButtonTimer_Tick);
-                    m_PingButtonTimer.Enabled = true;
-                    m_PingButtonTimer.Start();
                 }
                 catch (PingException ex)
                 {
@@ -941,7 +946,7 @@ namespace SessionOne
                         m_LEDIndicatorGraphics[iLEDID].FillEllipse(Brushes.GreenYellow,
                                             new Rectangle(xPosition, yPosition, width, height));
                     }
-                    m_LEDIndicatorGraphics[iLEDID].DrawEllipse(new Pen(Brushes.Black),
+                    m_LEDIndicatorGraphics[iLEDID].DrawEllipse(Pens.Black,
                                         xPosition, yPosition, width, height);
                     xPosition += width + gap;
                 }
@@ -953,19 +958,23 @@ namespace SessionOne
 
                 if (m_IsLedGraphicsOn)
                 {
-                    Pen p = new Pen(Brushes.Black);
-                    SolidBrush solidBrush = new SolidBrush(SystemColors.Control);
+                    Pen p = Pens.Black;
+                    Brush solidBrush = SystemBrushes.Control;
                     m_LEDIndicatorGraphics[3].FillEllipse(solidBrush, new Rectangle(xPosition, yPosition, width, height));
                     m_LEDIndicatorGraphics[3].DrawEllipse(p, xPosition, yPosition, width, height);
                 }
                 else
                 {
-                    Pen pGreenLED = new Pen(Brushes.Black);
+                    Pen pGreenLED = Pens.Black;
                     m_LEDIndicatorGraphics[3].FillEllipse(Brushes.GreenYellow, new Rectangle(xPosition, yPosition, width, height));
                     m_LEDIndicatorGraphics[3].DrawEllipse(pGreenLED, xPosition, yPosition, width, height);
                 }
 
                 m_IsLedGraphicsOn = !m_IsLedGraphicsOn;
+                foreach (Graphics graphics in m_LEDIndicatorGraphics)
+                {
+                    graphics.Dispose();
+                }
             }
             catch (Exception ex)
             {

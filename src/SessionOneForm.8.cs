@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
+using System.Security.Cryptography;
 using SessionOne.Properties;
 namespace SessionOne
 {
@@ -259,7 +260,9 @@ namespace SessionOne
                {
                   if (value == -1)
                      value = 0;
-                  m_SessionOneForm.readersComboBox.SelectedIndex = value;
+                  // The saved reader list may be missing, and with it the reader to select.
+                  if (value < m_SessionOneForm.readersComboBox.Items.Count)
+                     m_SessionOneForm.readersComboBox.SelectedIndex = value;
                }
             }
 
@@ -455,15 +458,24 @@ namespace SessionOne
                   m_SessionOneForm.autoLoginLoginTextBox.Text = value;
                }
             }
+            // The settings folder is shared, so the password is kept encrypted for the user.
+            // A password saved in plain text before is read as it is.
             public string RMPasword
             {
                get
                {
-                  return m_SessionOneForm.autoLoginPasswordTextBox.Text;
+                  return Convert.ToBase64String(ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(m_SessionOneForm.autoLoginPasswordTextBox.Text), null, DataProtectionScope.CurrentUser));
                }
                set
                {
-                  m_SessionOneForm.autoLoginPasswordTextBox.Text = value;
+                  try
+                  {
+                     m_SessionOneForm.autoLoginPasswordTextBox.Text = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                  }
+                  catch (Exception)
+                  {
+                     m_SessionOneForm.autoLoginPasswordTextBox.Text = value;
+                  }
                }
             }
             public string AutoSaveTimeInterval
@@ -815,6 +827,7 @@ namespace SessionOne
                   Directory.SetCurrentDirectory(directoryToStoreSettings());
                   fileStream = new FileStream(discoveredReadersfile, FileMode.Open);
                   BinaryFormatter binFormatter = new BinaryFormatter();
+                  binFormatter.Binder = new ReaderListBinder();
                   readers = (BindingList<RFIDReaderEx>)binFormatter.Deserialize(fileStream);
                }
                catch (Exception )
@@ -828,6 +841,25 @@ namespace SessionOne
                if (null != fileStream) fileStream.Close();
                return readers;
             }//loadreaders
+
+            /// <summary>
+            /// The readers file is in a shared folder, so only the reader list's own types are read
+            /// from it.
+            /// </summary>
+            sealed class ReaderListBinder : SerializationBinder
+            {
+               static readonly Type[] s_ReaderListTypes = { typeof(BindingList<RFIDReaderEx>), typeof(List<RFIDReaderEx>), typeof(RFIDReaderEx), typeof(RFIDReaderEx[]) };
+
+               public override Type BindToType(string assemblyName, string typeName)
+               {
+                  foreach (Type type in s_ReaderListTypes)
+                  {
+                     if (type.FullName == typeName)
+                        return type;
+                  }
+                  throw new SerializationException("Not a reader list type: " + typeName);
+               }
+            }
 
          /// <summary>
          /// locate directory depending upon the installation mechanism

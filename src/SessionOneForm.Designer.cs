@@ -336,7 +336,7 @@ namespace SessionOne
                 loginInfo.HostName = hostName;
                 loginInfo.UserName = login;
                 loginInfo.Password = passwd;
-                loginInfo.SecureMode = SECURE_MODE.HTTP;
+                loginInfo.SecureMode = SECURE_MODE.HTTPS;
                 loginInfo.ForceLogin = true;
                 m_ReaderManagement = new ReaderManagement();
                 m_ReaderManagement.Login(loginInfo, READER_TYPE.FX);
@@ -546,6 +546,7 @@ namespace SessionOne
                 string designerPrefix;
                 tagManufacturerLinkLabel.Text = getTagMaskDesignerID(tid2TextBox.Text, out designerPrefix);
                 tagManufacturerLinkLabel.Tag = designerPrefix;
+                tagManufacturerLinkLabel.LinkClicked -= new LinkLabelLinkClickedEventHandler(tagManufacturerLinkLabel_LinkClicked);
                 tagManufacturerLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(tagManufacturerLinkLabel_LinkClicked);
             }
             catch (Exception)
@@ -675,7 +676,7 @@ namespace SessionOne
                 userMemoryTextBox.TextChanged -= new System.EventHandler(this.userMemoryTextBox_TextChanged);
                 if (asciiHexRadioButton.Text == "ASCII")
                 {
-                    string asciiString = Utilities.HexToAscii(userMemoryTextBox.Tag.ToString());
+                    string asciiString = Utilities.HexToAscii(Convert.ToString(userMemoryTextBox.Tag));
                     userMemoryTextBox.Text = "";
                     for (int cnt = 0; cnt < asciiString.Length; cnt++)
                     {

@@ -32,7 +32,7 @@ namespace Symbol.RFID3
 
     public enum READER_TYPE { FX }
 
-    public enum SECURE_MODE { HTTP }
+    public enum SECURE_MODE { HTTP, HTTPS }
 
     public enum MATCH_RANGE { WITHIN_RANGE, OUTSIDE_RANGE }
 

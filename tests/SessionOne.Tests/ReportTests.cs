@@ -84,14 +84,15 @@ namespace SessionOne.Tests
                 picture.Save(Path.Combine(folder, "crate.bmp"), ImageFormat.Bmp);
             }
             File.WriteAllText(Path.Combine(folder, "map.csv"),
-                "# tag, picture, name, gpo\n03,/crate.bmp,Crate,gpo 2\n05,,Pallet\n05,,Twice\n");
+                "# tag, picture, name, gpo\n03,/crate.bmp,Crate,gpo 2\n05,,Pallet\n05,,Twice\n03,,,gpo 3\n04,,,gpo\n02,,Box\n");
             using (FormDriver app = ReaderTests.Connected("beta"))
             {
                 app.AnswerFileDialog(Path.Combine(folder, "map.csv"));
                 app.Click("imageMapBrowseButton");
                 app.WaitFor(() => app.Control<Label>("GPOMapMessageLablel").Text == "1 GPO Loaded", "the map");
                 Assert.Equal("1 pictures loaded", app.Text("imageMapMessageLabel"));
-                Assert.Equal("2 names loaded; duplicates ignored.", app.Text("nameMapMessageLabel"));
+                // A repeated tag or a bare "gpo" in the output column is skipped, and later rows are read.
+                Assert.Equal("3 names loaded; duplicates ignored.", app.Text("nameMapMessageLabel"));
 
                 foreach (string option in new[] { "showPicturesSettingCheckBox", "showNamesSettingCheckBox", "setGPOSettingsCheckBox" })
                 {

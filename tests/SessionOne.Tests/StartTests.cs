@@ -26,9 +26,11 @@ namespace SessionOne.Tests
             {
                 app.Ui(() => app.Control<TextBox>("autoClearTextBox").Text = "42");
                 app.Ui(() => app.Control<CheckBox>("scrollTagListSettingCheckBox").Checked = true);
+                app.Ui(() => app.Control<TextBox>("autoLoginPasswordTextBox").Text = "Dock-Pass-7");
             }
             Assert.True(File.Exists(Path.Combine(FormDriver.SettingsDirectory, "settings.xml")));
             Assert.True(File.Exists(Path.Combine(FormDriver.SettingsDirectory, "readers.dat")));
+            Assert.DoesNotContain("Dock-Pass-7", File.ReadAllText(Path.Combine(FormDriver.SettingsDirectory, "settings.xml")));
 
             using (FormDriver app = FormDriver.Start(keepSettings: true))
             {
@@ -36,6 +38,14 @@ namespace SessionOne.Tests
                 Assert.True(app.Ui(() => app.Control<CheckBox>("scrollTagListSettingCheckBox").Checked));
                 // The saved list holds the two USB entries, which are not added again.
                 Assert.Equal(2, app.Ui(() => app.Control<ComboBox>("readersComboBox").Items.Count));
+                Assert.Equal("Dock-Pass-7", app.Text("autoLoginPasswordTextBox"));
+            }
+
+            // Without the reader list the settings still come back.
+            File.Delete(Path.Combine(FormDriver.SettingsDirectory, "readers.dat"));
+            using (FormDriver app = FormDriver.Start(keepSettings: true))
+            {
+                Assert.Equal("42", app.Text("autoClearTextBox"));
             }
         }
     }

@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +45,16 @@ namespace SessionOne.Tests
                 app.WaitFor(() => app.Control<LinkLabel>("tagManufacturerLinkLabel").Text == "Impinj", "the chip maker");
                 Assert.Equal(new[] { "E2", "801", "105", "200073A8C1D20925" },
                              new[] { "tid1TextBox", "tid2TextBox", "tid3TextBox", "tid4TextBox" }.Select(app.Text));
+                // Reading it again leaves one click handler on the chip maker link.
+                app.Ui(() => app.Control<TextBox>("tid1TextBox").Text = string.Empty);
+                app.Click("getTIDButton");
+                app.WaitFor(() => app.Control<TextBox>("tid1TextBox").Text == "E2", "the TID again");
+                Assert.Equal(1, app.Ui(() =>
+                {
+                    LinkLabel link = app.Control<LinkLabel>("tagManufacturerLinkLabel");
+                    EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(link);
+                    return events[typeof(LinkLabel).GetField("LinkClickedEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)].GetInvocationList().Length;
+                }));
 
                 Access(app, "getUserMemoryButton", "Read 16 bytes");
                 Assert.Equal("48656C6C6F2074616720310000000000", app.Text("userMemoryTextBox"));
@@ -121,6 +133,17 @@ namespace SessionOne.Tests
                 app.Click("getTIDButton");
                 app.Click("getUserMemoryButton");
                 Assert.Equal(3, app.Output.Split('\n').Count(l => l.Contains("No tag selected")));
+                int mark = app.OutputLength;
+                app.Type("storedPCTextBox", "3400", true);
+                app.WaitForOutput("Stored PC Write Falied", mark);
+            }
+
+            // Switching to ASCII before any user memory was read keeps the box's edits handled.
+            using (FormDriver app = FormDriver.Start())
+            {
+                app.Click("asciiRadioButton");
+                app.Ui(() => app.Control<TextBox>("userMemoryTextBox").Text = "Hi");
+                Assert.Equal("Showing 16 bits", app.Text("userMemoryLabel"));
             }
         }
 
