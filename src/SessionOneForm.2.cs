@@ -582,9 +582,6 @@ namespace SessionOne
                         antennaRFMode[i] = rfmode;
                         RfModeStatusLabel.Text = "Success: RF Mode " + rfmode.TableIndex + "/Tari " + rfmode.Tari;
                         mainFormToolTip.SetToolTip(m_AntennaLabels[i], "Antenna " + antennaId + ": RF Mode " + antennaRFMode[i].TableIndex + "/Tari " + antennaRFMode[i].Tari);
-                        // The index only advances on success, so after a failed antenna the next
-                        // antenna's result goes into the failed antenna's slot and label.
-                        i++;
                     }
                     catch (InvalidUsageException inv1)
                     {
@@ -598,6 +595,9 @@ namespace SessionOne
                     {
                         RfModeStatusLabel.Text = exp1.Message;
                     }
+                    // The index advances for each antenna, failed or not, so each keeps its own
+                    // slot and label.
+                    i++;
                 }
             }
             catch (System.Exception exp2)
@@ -730,6 +730,7 @@ namespace SessionOne
                             // Each dot is a bar drawn from its RSSI height down to the bottom of
                             // the label, dotWidth pixels wide and centred on the x position.
                             graph[i].FillRectangle(bit, oldPoint.X - dotWidth / 2, oldPoint.Y, dotWidth, m_RssiLabelHeight - oldPoint.Y);
+                            bit.Dispose();
                         }
 
                         m_OldPoints[i].Clear();
@@ -742,8 +743,13 @@ namespace SessionOne
                             m_OldPoints[i].Add(newPoint);
                             SolidBrush bit = new SolidBrush(m_AntennaDisplayColor[i]);
                             graph[i].FillRectangle(bit, newPoint.X - dotWidth / 2, newPoint.Y, dotWidth, m_RssiLabelHeight - newPoint.Y);
+                            bit.Dispose();
                         }
                     }
+                }
+                for (int i = 0; i < m_RssiLabel.Length; i++)
+                {
+                    graph[i].Dispose();
                 }
 
                 if (getTagDirectionCheckBox.Checked)
@@ -939,14 +945,15 @@ namespace SessionOne
                 TimeSpan viewTime = new TimeSpan(0, 0, 0, 0, (int)tagsInViewTimer.Tag);
                 DateTime localTime = DateTime.Now;
 
-                m_Counters.PreviousTagCount += m_Counters.TagCount;
+                // The tag count is counted again on each tick: the tags in view now.
+                m_Counters.TagCount = 0;
                 TagDataEx td;
                 foreach (string epcid in m_TagDataHashtable.Keys)
                 {
                     td = (TagDataEx)m_TagDataHashtable[epcid];
                     if ((localTime - td.LastLocalSeenTime) < viewTime)
                     {
-                        m_Counters.TagCount += m_Counters.PreviousTagCount + 1;
+                        m_Counters.TagCount++;
                     }
                 }
             }
@@ -998,10 +1005,12 @@ namespace SessionOne
                     {
                         chartBrush = new SolidBrush(m_AntennaDisplayColor[j]);
                         chartGraph.FillPie(chartBrush, pieX, pieY, pieWidth, pieHeight, startAngle, sweepAngle);
+                        chartBrush.Dispose();
                     }
 
                     startAngle += sweepAngle;
                 }
+                chartGraph.Dispose();
             }
             catch (System.Exception)
             {
@@ -1026,7 +1035,10 @@ namespace SessionOne
                 {
                     for (int i = 0; i < m_RssiLabel.Length; i++)
                     {
-                        m_RssiLabel[i].CreateGraphics().Clear(SystemColors.Control);
+                        using (Graphics graph = m_RssiLabel[i].CreateGraphics())
+                        {
+                            graph.Clear(SystemColors.Control);
+                        }
                     }
                 }
             }

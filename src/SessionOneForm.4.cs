@@ -592,7 +592,7 @@ namespace SessionOne
 									var firstSeenTimeCol = new ListViewItem.ListViewSubItem(item, String.Format("{0:HH:mm:ss:ffff}", localSeenTime));
 									firstSeenTimeCol.Tag = latestSeenTime;
 									var latestSeenTimeCol = new ListViewItem.ListViewSubItem(item, String.Format("{0:HH:mm:ss:ffff}", localSeenTime));
-									latestSeenTimeCol.Tag = latestSeenTimeCol;
+									latestSeenTimeCol.Tag = localSeenTime;
 									item.SubItems.Add(totalReadCount);
 									item.SubItems.Add(averageRssi);
 									item.SubItems.Add(firstSeenTimeCol);
@@ -690,8 +690,8 @@ namespace SessionOne
 									if (item == null)
 									{ continue; }
 									// Sub-item 0 is the tag ID, so j starts at 1 for the seen
-									// count, then RSSI, first-seen and latest-seen. Each antenna
-									// then takes three columns: count, first seen and latest seen.
+									// count, then RSSI, last seen and first seen. Each antenna
+									// then takes three columns: count, last seen and first seen.
 									int j = 0;
 									j++;
 									item.SubItems[j].Text = tagDataEx.SeenCount.ToString();
@@ -736,7 +736,8 @@ namespace SessionOne
 							// Rate calculation
 							TimeSpan diff = latestSeenTime - tagArrivedTime;
 							{
-								long readRate = (long)(1000.0 / diff.TotalMilliseconds);
+								// Reads with no time, or a negative time, between them give no rate.
+								long readRate = diff.TotalMilliseconds > 0 ? (long)(1000.0 / diff.TotalMilliseconds) : 0;
 								m_Counters.PeakRate = m_Counters.PeakRate > readRate ? m_Counters.PeakRate : readRate;
 								tagArrivedTime = latestSeenTime;
 							}

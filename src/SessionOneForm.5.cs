@@ -128,6 +128,7 @@ namespace SessionOne
                         else
                         {
                             wrongPrefixPostfixCount++;
+                            continue;
                         }
                     }
                     else
@@ -151,10 +152,11 @@ namespace SessionOne
                         else
                         {
                             wrongPrefixPostfixCount++;
+                            continue;
                         }
                     }
-                    // A separator is added after every entry, valid or not, and the last one is
-                    // cut off below.
+                    // A separator is added after every valid entry, and the last one is cut off
+                    // below.
                     strPattern += "|";
                 }
                 if (!string.IsNullOrEmpty(strPattern))

@@ -246,7 +246,7 @@ namespace SessionOne
 				{
 					//Check if time difference is enough to break out.
 					TimeSpan time = this.m_TagReadHistory[this.m_TagReadHistory.Count -1].m_LocalSeenTime -
-						pos.m_LocalSeenTime;
+						this.m_TagReadHistory[i].m_LocalSeenTime;
 					if(time > new TimeSpan(0,0,0,0,Simultaneous)) 
 					{
 						break;

@@ -152,6 +152,13 @@ namespace SessionOne.Tests
                 Set(app, "epcPatternFilterSettingTextBox", "XY*");
                 RunToItsStop(app);
                 Assert.Contains("1 Filter(s) pattern Wrong", app.Output);
+
+                // A wrong entry beside a good one leaves the good one alone in force.
+                app.Click("clearButton");
+                Set(app, "epcPatternFilterSettingTextBox", "*0003; XY");
+                app.Ui(() => app.Control<CheckBox>("epcPatternFilterSettingCheckBox").CheckState = CheckState.Checked);
+                RunToItsStop(app);
+                Assert.Equal(new[] { Epc + "3" }, ReaderTests.Rows(app));
             }
         }
 
@@ -189,7 +196,7 @@ namespace SessionOne.Tests
         }
 
         [Fact]
-        public void BadAutoClearAndTagsInViewValuesAreReportedAndCleared()
+        public void TagsInViewCountsTheTagsSeenLatelyAndBadAutoClearAndTagsInViewValuesAreCleared()
         {
             using (FormDriver app = ReaderTests.Connected())
             {
@@ -207,6 +214,14 @@ namespace SessionOne.Tests
                 ReaderTests.StopInventory(app);
                 Assert.Contains(":Tags view interval Seconds should not be negative", app.Output);
                 Assert.Equal(string.Empty, app.Text("tagsInViewTextBox"));
+
+                // Each second the tag count becomes the number of tags seen in the last 5 s.
+                Set(app, "tagsInViewTextBox", "1");
+                Set(app, "visibilitySettingTextBox", "5000");
+                ReaderTests.Inventory(app);
+                System.Threading.Thread.Sleep(2500);
+                Assert.Equal("5", app.Text("tagCountLabel"));
+                ReaderTests.StopInventory(app);
             }
         }
     }

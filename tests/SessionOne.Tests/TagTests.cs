@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -147,6 +148,16 @@ namespace SessionOne.Tests
             }
         }
 
+        /// <summary>
+        /// A read of the tag in the given row, at the given time, on the tag's antenna and with its RSSI.
+        /// </summary>
+        static object Reading(FormDriver app, string epc, DateTime time)
+        {
+            object tagData = FormDriver.Field<object>(app.Ui(() => ReaderTests.Row(app, epc).Tag), "m_LatestTagData");
+            return Activator.CreateInstance(typeof(SessionOneForm).Assembly.GetType("SessionOne.TagReadStatistics"),
+                                            BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { time, tagData }, null);
+        }
+
         [Fact]
         public void SelectingATagWhileReadingGraphsItsRssiAndMarksItsAntenna()
         {
@@ -161,6 +172,15 @@ namespace SessionOne.Tests
                 Assert.Equal(new[] { "A 1", "A 2", "A 3", "A 4" }, app.Ui(() => directions.Select(l => l.Text).ToArray()));
                 ReaderTests.StopInventory(app);
                 Assert.Null(app.Get<Timer>("m_RssiTimer"));
+
+                // The mark goes to the strongest read within 200 ms of the newest one, not to a
+                // stronger one from seconds before.
+                object tag = app.Ui(() => ReaderTests.Row(app, Epc1).Tag);
+                System.Collections.IList history = FormDriver.Field<System.Collections.IList>(tag, "m_TagReadHistory");
+                history.Clear();
+                history.Add(Reading(app, "3034257BF7194E4000000003", DateTime.Now.AddSeconds(-3)));
+                history.Add(Reading(app, Epc1, DateTime.Now));
+                Assert.Equal(1, tag.GetType().GetMethod("getAntenna", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tag, null));
             }
         }
     }
