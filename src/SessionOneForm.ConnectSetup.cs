@@ -366,7 +366,7 @@ namespace SessionOne
                     m_AntennaTrackBars[antennaIndex] = trackbar;
 
                     Label label = new Label();
-                    label.Font = new Font("Microsoft Sans Serif", (float)6.5, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    label.Font = new Font("Microsoft Sans Serif", (float)6.5, FontStyle.Regular, GraphicsUnit.Point, 0);
                     label.Size = new Size(30, 10);
                     label.TextAlign = ContentAlignment.MiddleCenter;
                     m_PowerLabels[antennaIndex] = label;

@@ -629,7 +629,7 @@ namespace SessionOne
                 }
                 TagAccess.ReadAccessParams readParams = new TagAccess.ReadAccessParams();
                 readParams.MemoryBank = MEMORY_BANK.MEMORY_BANK_USER;
-                readParams.ByteOffset = (uint)offset;
+                readParams.ByteOffset = offset;
                 AccessOperationParameters accessOperationParameters = new AccessOperationParameters();
                 accessOperationParameters.m_AccessParams = readParams;
                 accessOperationParameters.m_AccessOperation = ACCESS_OPERATION_CODE.ACCESS_OPERATION_READ;            

@@ -125,7 +125,7 @@ namespace SessionOne
 					m_GpiStatusCheckBox[counter].Enabled = false;
 					m_GpiStatusCheckBox[counter].TabStop = false;
 					m_GpiStatusCheckBox[counter].TextAlign = ContentAlignment.MiddleCenter;
-					m_GpiStatusCheckBox[counter].Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)0));
+					m_GpiStatusCheckBox[counter].Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 					m_GpiStatusCheckBox[counter].Width = (int)(m_GpiStatusCheckBox[counter].Height * 0.75);
 					// Setting Checked below raises this handler for each port while the boxes are
 					// being built.
@@ -158,7 +158,7 @@ namespace SessionOne
 					// The port object is kept in Tag so gpoStatusChanged can write to the reader
 					// without an index lookup.
 					m_GpoStatusCheckBox[counter].Tag = m_ConnectedReader.Config.GPO[counter + 1];
-					m_GpoStatusCheckBox[counter].Font = new System.Drawing.Font("Microsoft Sans Serif", 5F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)0));
+					m_GpoStatusCheckBox[counter].Font = new System.Drawing.Font("Microsoft Sans Serif", 5F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 					m_GpoStatusCheckBox[counter].TextAlign = ContentAlignment.MiddleCenter;
 					m_GpoStatusCheckBox[counter].Appearance = Appearance.Button;
 					m_GpoStatusCheckBox[counter].Width = (int)(m_GpoStatusCheckBox[counter].Height * 0.75);

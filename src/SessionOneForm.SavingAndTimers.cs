@@ -950,7 +950,7 @@ namespace SessionOne
                 TagDataEx td;
                 foreach (string epcid in m_TagDataHashtable.Keys)
                 {
-                    td = (TagDataEx)m_TagDataHashtable[epcid];
+                    td = m_TagDataHashtable[epcid];
                     if ((localTime - td.LastLocalSeenTime) < viewTime)
                     {
                         m_Counters.TagCount++;

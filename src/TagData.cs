@@ -213,8 +213,8 @@ namespace SessionOne
             //Get ordered array of trendline [minTrend.. [avarage values]].
             int[] ordered = (int[])RssiList.ToArray(typeof(int));
 
-            int min = (int)System.Linq.Enumerable.Min(ordered);
-            int max = (int)System.Linq.Enumerable.Max(ordered);
+            int min = System.Linq.Enumerable.Min(ordered);
+            int max = System.Linq.Enumerable.Max(ordered);
 
             Direction direction = Direction.Unknown;
 			// The spread must exceed 3. For min -62 and max -58 the trend is checked; for max -59
