@@ -187,12 +187,12 @@ namespace SessionOne
                 header.To = this.EndPointReference;
                 // WS-Transfer Get: the reply carries the device's metadata, which
                 // parseMetaDataResult reads.
-                header.Action = "http://schemas.xmlsoap.org/ws/2004/09/transfer/Get";
+                header.Action = ActionConstants.MetadataRequestAction;
                 header.MessageID = this.m_GetMessageUUID;
 
                 // The WS-Addressing anonymous address asks the device to answer on the same HTTP
                 // connection, not at a separate endpoint.
-                replyTo.Address = "http://schemas.xmlsoap.org/ws/2004/08/addressing/role/anonymous";
+                replyTo.Address = NamesapceConstants.AnonymousDestination;
                 header.ReplyTo = replyTo;
 
                 envelope.Header = new MetaDataEnvelopeHeader[] { header };
@@ -202,8 +202,8 @@ namespace SessionOne
                 // Written as UTF-8, the encoding its XML declaration then names.
                 MemoryStream ms = new MemoryStream();
                 XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-                ns.Add("wsa", @"http://schemas.xmlsoap.org/ws/2004/08/addressing");
-                ns.Add("soap", @"http://www.w3.org/2003/05/soap-envelope");
+                ns.Add("wsa", NamesapceConstants.AddressNamespace);
+                ns.Add("soap", NamesapceConstants.SoapNamespace);
                 XmlTextWriter tw = new XmlTextWriter(ms, new System.Text.UTF8Encoding(false));
 
                 xsr.Serialize(tw, envelope, ns);
@@ -313,8 +313,8 @@ namespace SessionOne
                 xDoc.XmlResolver = null;
                 xDoc.LoadXml(metaData);
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(xDoc.NameTable);
-                nsmgr.AddNamespace("wdp", @"http://schemas.xmlsoap.org/ws/2006/02/devprof");
-                nsmgr.AddNamespace("wsa", @"http://schemas.xmlsoap.org/ws/2004/08/addressing");
+                nsmgr.AddNamespace("wdp", NamesapceConstants.DeviceProfile);
+                nsmgr.AddNamespace("wsa", NamesapceConstants.AddressNamespace);
                 // If the reply has no RelatesTo, this throws a NullReferenceException, which is
                 // logged, and no metadata is set.
                 string getResponseRelatesTo = xDoc.SelectSingleNode(@".//wsa:RelatesTo", nsmgr).InnerText;

@@ -566,9 +566,7 @@ namespace SessionOne
                         }
                         int timeout = 0;
                         bool parseSuccess = int.TryParse(udpTimeoutTextBox.Text, out timeout);
-                        // This check uses a fixed 5000 ms floor, while the discovery button
-                        // compares against m_DeviceDiscoveryTimeout.
-                        if (!parseSuccess || timeout < 5000)
+                        if (!parseSuccess || timeout < m_DeviceDiscoveryTimeout)
                         {
                             timeout = m_DeviceDiscoveryTimeout;
                         }

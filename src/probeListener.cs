@@ -63,13 +63,13 @@ namespace SessionOne
                 ProbeEnvelopeBody body = new ProbeEnvelopeBody();
                 ProbeEnvelopeHeader probeHeader = new ProbeEnvelopeHeader();
 
-                probeHeader.Action = "http://schemas.xmlsoap.org/ws/2005/04/discovery/Probe";
+                probeHeader.Action = ActionConstants.ProbeAction;
                 probeHeader.MessageID = probeUUID;
-                probeHeader.To = "urn:schemas-xmlsoap-org:ws:2005:04:discovery";
+                probeHeader.To = NamesapceConstants.ProbeDestination;
 
                 Probe probe = new Probe();
                 probe.Types = "rdmpdev:ISO24791-3";
-                probe.Scopes = "http://docs.oasis-open.org/ws-dd/discovery/2008/09/adhoc";
+                probe.Scopes = Constants.DeviceScope;
 
                 body.Probe = probe;
                 probeEnvelope.Items = new object[2];
@@ -81,10 +81,10 @@ namespace SessionOne
                 
                 //Register a Namespace & set the namespace prefixes which changes the way the Xmlserializer  deserilaize the output 
                 XmlSerializerNamespaces qNs = new XmlSerializerNamespaces();
-                qNs.Add("rdmpdev", "http://standards.iso.org/iso/24791-3/2009/rdmp");
-                qNs.Add("wsa", "http://schemas.xmlsoap.org/ws/2004/08/addressing");
-                qNs.Add("soap", "http://www.w3.org/2003/05/soap-envelope");
-                qNs.Add("wsd", "http://schemas.xmlsoap.org/ws/2005/04/discovery");
+                qNs.Add("rdmpdev", NamesapceConstants.RdmpNmaespace);
+                qNs.Add("wsa", NamesapceConstants.AddressNamespace);
+                qNs.Add("soap", NamesapceConstants.SoapNamespace);
+                qNs.Add("wsd", NamesapceConstants.DiscoveryNamespace);
 
                 //XML writer to the byte stream
                 XmlTextWriter xmlWriter = new XmlTextWriter(probeStream, new UTF8Encoding(false));
@@ -154,7 +154,7 @@ namespace SessionOne
                 {
                     sender = new UdpClient(new IPEndPoint(ipaddress, (int)localPort)); ;
 
-                    sender.Connect(ipAddress, 3702); 
+                    sender.Connect(ipAddress, Constants.MulticastPort); 
 
                     sendIPEndPoint = sender.Client.LocalEndPoint as IPEndPoint;
                     // The other senders take the port this one got, which the listener binds.
@@ -244,7 +244,7 @@ namespace SessionOne
                 StringReader strReader = new StringReader(probeResponsedata);
                 XmlTextReader xmlReader = new XmlTextReader(strReader);
                 xmlReader.DtdProcessing = DtdProcessing.Prohibit;
-                Message msg = Message.CreateMessage(xmlReader, 4096, MessageVersion.Soap12WSAddressingAugust2004);                
+                Message msg = Message.CreateMessage(xmlReader, Constants.BufferSize, MessageVersion.Soap12WSAddressingAugust2004);                
                 OnProbeResponseArrived(new MessageEventArgs(msg, endPoint));                
             }
             catch (Exception ex)
