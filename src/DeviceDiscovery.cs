@@ -309,14 +309,13 @@ namespace SessionOne
         private string getDeviceTransportAddress(string transportAddresses,
                                                  XmlReader messageRedaer)
         {
-            List<string> addresses = new List<string>();
             string address = string.Empty;
             try
             {
                 if (!string.IsNullOrEmpty(transportAddresses))
                 {
-                    string[] xaddusres = transportAddresses.Split(' ');      
-                    foreach (string str in xaddusres)
+                    string[] xAddrs = transportAddresses.Split(' ');      
+                    foreach (string str in xAddrs)
                     {
                         if (str.StartsWith("http"))
                         {
@@ -340,7 +339,6 @@ namespace SessionOne
         /// <returns>True if scope is valid, false otherwise.</returns>
         private bool checkDevicescope(string scopes, XmlReader messageRedaer)
         {
-            List<string> scopeList = new List<string>();
             bool isValidScope = false;
 
             try

@@ -221,10 +221,10 @@ namespace SessionOne
 
 		private void startStopInventoryButton_Click(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.Button sender1 = (System.Windows.Forms.Button)sender;
+			System.Windows.Forms.Button button = (System.Windows.Forms.Button)sender;
 			try
 			{
-				if (sender1.Text == DisplayTextOnControlsResource.StartInventoryButtonText)
+				if (button.Text == DisplayTextOnControlsResource.StartInventoryButtonText)
 				{
 					if ((m_ConnectedReader == null) && (!connectButton.Enabled))
 					{
@@ -250,13 +250,13 @@ namespace SessionOne
 						// getTriggers also sets m_StopAfterNTags, so it must run before reads
 						// arrive.
 						m_ConnectedReader.Actions.Inventory.Perform(getRssiFilter(), getTriggers(), null);
-						sender1.Text = DisplayTextOnControlsResource.StopInventoryButtonText;
+						button.Text = DisplayTextOnControlsResource.StopInventoryButtonText;
 					}
 				}
 				else
 				{
 					m_ConnectedReader.Actions.Inventory.Stop();
-					sender1.Text = DisplayTextOnControlsResource.StartInventoryButtonText;
+					button.Text = DisplayTextOnControlsResource.StartInventoryButtonText;
 				}
 			}
 			catch (System.InvalidOperationException ex)
@@ -589,38 +589,38 @@ namespace SessionOne
 									averageRssi.Tag = tagDataEx.m_LatestTagData.PeakRSSI;
 									// For a new tag, the first-seen and latest-seen columns both
 									// show the local time of this read.
-									var firstSeenTimeCol = new ListViewItem.ListViewSubItem(item, String.Format("{0:HH:mm:ss:ffff}", localSeenTime));
-									firstSeenTimeCol.Tag = latestSeenTime;
 									var latestSeenTimeCol = new ListViewItem.ListViewSubItem(item, String.Format("{0:HH:mm:ss:ffff}", localSeenTime));
-									latestSeenTimeCol.Tag = localSeenTime;
+									latestSeenTimeCol.Tag = latestSeenTime;
+									var firstSeenTimeCol = new ListViewItem.ListViewSubItem(item, String.Format("{0:HH:mm:ss:ffff}", localSeenTime));
+									firstSeenTimeCol.Tag = localSeenTime;
 									item.SubItems.Add(totalReadCount);
 									item.SubItems.Add(averageRssi);
-									item.SubItems.Add(firstSeenTimeCol);
 									item.SubItems.Add(latestSeenTimeCol);
+									item.SubItems.Add(firstSeenTimeCol);
 									foreach (ushort index in m_AntennaIDArray)
 									{
 										int antennaReadHistoryCount = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count;
 										var antennaReadcount = new ListViewItem.ListViewSubItem(item, tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count.ToString());
 										antennaReadcount.Tag = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count;
-										ListViewItem.ListViewSubItem firstSeenTimeOnAntenna, latestSeenTimeOnAntenna;
+										ListViewItem.ListViewSubItem latestSeenTimeOnAntenna, firstSeenTimeOnAntenna;
 										if (antennaReadHistoryCount > 0)
 										{
 											// On a new tag the antenna history holds at most this
 											// read, so the last entry and entry 0 are the same
 											// time.
-											firstSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, (String.Format("{0:HH:mm:ss:ffff}", tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count - 1].m_LocalSeenTime)));
-											firstSeenTimeOnAntenna.Tag = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count - 1].m_LocalSeenTime;
-											latestSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, (String.Format("{0:HH:mm:ss:ffff}", tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[0].m_LocalSeenTime)));
-											latestSeenTimeOnAntenna.Tag = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[0].m_LocalSeenTime;
+											latestSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, (String.Format("{0:HH:mm:ss:ffff}", tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count - 1].m_LocalSeenTime)));
+											latestSeenTimeOnAntenna.Tag = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory.Count - 1].m_LocalSeenTime;
+											firstSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, (String.Format("{0:HH:mm:ss:ffff}", tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[0].m_LocalSeenTime)));
+											firstSeenTimeOnAntenna.Tag = tagDataEx.m_AntannaReadStatistics[index - 1].m_AntennaReadHistory[0].m_LocalSeenTime;
 										}
 										else
 										{
-											firstSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, "-");
 											latestSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, "-");
+											firstSeenTimeOnAntenna = new ListViewItem.ListViewSubItem(item, "-");
 										}
 										item.SubItems.Add(antennaReadcount);
-										item.SubItems.Add(firstSeenTimeOnAntenna);
 										item.SubItems.Add(latestSeenTimeOnAntenna);
+										item.SubItems.Add(firstSeenTimeOnAntenna);
 									}
 
 									// Each new tag adds PreviousTagCount + 1 to TagCount; with

@@ -459,7 +459,6 @@ namespace SessionOne
                     }
                     writeOutputTextBox(rr.ToString() + ":Reader Infoimation Received");
 
-                    RFIDReaderEx rrTemp = (RFIDReaderEx)readersComboBox.SelectedItem;
                     // Runs one probe immediately for the reader this single-device discovery was
                     // waiting for, instead of waiting for the timer.
                     probeTimer_Tick(null, null);

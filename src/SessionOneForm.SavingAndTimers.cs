@@ -82,19 +82,19 @@ namespace SessionOne
                     // Each tag needs one m_AntannaReadStatistics entry for every counter slot,
                     // even for antennas that never saw it.
                     antennaReadCount = te.m_AntannaReadStatistics[i].Count;
-                    string lastSeenTime = string.Empty;
                     string firstSeenTime = string.Empty;
+                    string lastSeenTime = string.Empty;
                     // With no reads on this antenna, both time cells are left empty so the column
                     // count stays the same.
                     if (antennaReadCount > 0)
                     {
                         DateTime firstSeen = te.m_AntannaReadStatistics[i].m_AntennaReadHistory[0].m_LocalSeenTime;
                         DateTime lastSeen = te.m_AntannaReadStatistics[i].m_AntennaReadHistory[antennaReadCount - 1].m_LocalSeenTime;
-                        lastSeenTime = string.Format("{0:HH:mm:ss:ffff}", firstSeen);
-                        firstSeenTime = string.Format("{0:HH:mm:ss:ffff}", lastSeen);
+                        firstSeenTime = string.Format("{0:HH:mm:ss:ffff}", firstSeen);
+                        lastSeenTime = string.Format("{0:HH:mm:ss:ffff}", lastSeen);
                     }
 
-                    antennaString += antennaReadCount.ToString() + comma + firstSeenTime + comma + lastSeenTime + comma;
+                    antennaString += antennaReadCount.ToString() + comma + lastSeenTime + comma + firstSeenTime + comma;
                 }
 
                 // Index 0 is taken as the first read and Count - 1 as the latest. A tag with an
